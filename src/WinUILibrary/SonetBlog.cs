@@ -100,7 +100,7 @@ public class SonetBlog
         /// </summary>
         /// <param name="url"></param>
         /// <returns></returns>
-        private async Task<string> GetHtml(string url)
+        internal async Task<string> GetHtml(string url)
         {
                 // An empty string means failure to the caller.
                 string data = string.Empty;
