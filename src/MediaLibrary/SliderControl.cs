@@ -146,12 +146,15 @@ namespace MediaLibrary
 			AddTeachingTip();
 
 			// The Thumb is part of the slider template, so it can only be found after the slider
-			// has loaded.
-			_slider.Loaded += (s, e) =>
+			// has loaded. Once it is hooked the handler detaches itself, so loading the slider
+			// again does not attach the drag handlers twice.
+			RoutedEventHandler? onLoaded = null;
+			onLoaded = (s, e) =>
 			{
 				var thumb = FindVisualChild<Thumb>(slider);
 				if (thumb != null)
 				{
+					slider.Loaded -= onLoaded;
 					_thumbSize = thumb.Width;
 
 					thumb.DragStarted += (_, __) =>
@@ -170,10 +173,12 @@ namespace MediaLibrary
 						if (!_isThrottling)
 						{
 							// The first step of a window seeks at once and opens a 30 ms window.
-							// Later steps in that window only update the stored value.
+							// Its value is then cleared, so the tick sends only what later steps in
+							// that window store.
 							_isThrottling = true;
 							_sliderTimer.Start();
 							ValueChangedEvent?.Invoke(_lastTargetSeconds,SeekMode.Preview);
+							_lastTargetSeconds = -1.0;
 						}
 						ValueChangedEvent?.Invoke(slider.Value, SeekMode.Timer);
 					};
@@ -191,6 +196,7 @@ namespace MediaLibrary
 					};
 				}
 			};
+			_slider.Loaded += onLoaded;
 
 			// 手動値変更
 			_slider.ValueChanged += (s, e) =>

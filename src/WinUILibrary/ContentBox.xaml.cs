@@ -77,6 +77,12 @@ public sealed partial class ContentBox : Window
                 }
                 Closed += OnClosed;
             }
+            else
+            {
+                // Without a FrameworkElement owner there is no theme handler, but closing must
+                // still complete ShowAsync.
+                Closed += (s, e) => { _owner?.Activate(); _tcs.TrySetResult(_result); };
+            }
             RootGrid.DataContext = this;
             RootGrid.Loaded += (s, e) =>
             {
@@ -102,7 +108,7 @@ public sealed partial class ContentBox : Window
                 double w = Math.Ceiling(182 * 2 * scale);
                 double h = Math.Ceiling((ah + 30) * scale);
                 this.AppWindow.Resize(new Windows.Graphics.SizeInt32((int)w, (int)h));
-                Libs.Center(this, _owner!);
+                Libs.Center(this, _owner);
                 switch (DefaultButton)
                 {
                     case ContentDialogButton.Primary:

@@ -35,8 +35,10 @@ public static class Libs
     /// <summary>
     /// owner の中央へ移動する（物理ピクセル、owner のあるディスプレイの作業領域内）
     /// </summary>
-    public static void Center(Window window, Window owner)
+    public static void Center(Window window, Window? owner)
     {
+        if (owner == null) { return; }
+
         AppWindow app = window.AppWindow;
         AppWindow parent = owner.AppWindow;
         RectInt32 area = DisplayArea.GetFromWindowId(parent.Id, DisplayAreaFallback.Nearest).WorkArea;

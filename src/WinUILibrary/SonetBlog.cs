@@ -26,7 +26,8 @@ public class SonetBlog
                         WebRequest.DefaultWebProxy = new WebProxy(proxy, true);
                 }
                 // 準備
-                _handler = new HttpClientHandler();
+                // HttpClientHandler does not read DefaultWebProxy by itself, so it is handed over.
+                _handler = new HttpClientHandler { Proxy = WebRequest.DefaultWebProxy };
         }
 
         public async Task<SoftVersion> GetSoftVer(string strURL)

@@ -4,7 +4,8 @@ using System.Net.Sockets;
 namespace WinUILibrary.Tests;
 
 /// <summary>
-/// Serves one page to every request on 127.0.0.1 at a free port.
+/// Serves one page to every request at a free port, reached as 127.0.0.1. It listens for every
+/// host name, so it also answers requests sent to it as a proxy.
 /// </summary>
 internal sealed class PageServer : IDisposable
 {
@@ -20,7 +21,7 @@ internal sealed class PageServer : IDisposable
         probe.Stop();
 
         Url = $"http://127.0.0.1:{port}/";
-        _listener.Prefixes.Add(Url);
+        _listener.Prefixes.Add($"http://+:{port}/");
         _listener.Start();
         _ = Task.Run(async () =>
         {

@@ -32,6 +32,17 @@ public class UpdateCheckTests
     }
 
     [Fact]
+    public async Task SonetBlogAsksThroughTheGivenProxy()
+    {
+        using var proxy = Serve($"dc:title=\"Tool\"<h2>履歴</h2>(version 2.1.0.3)<a href=\"{Store}\">store</a>");
+
+        // The .invalid host cannot be resolved, so only the proxy can answer.
+        SoftVersion ver = await new SonetBlog(proxy.Url).GetSoftVer("http://update.example.invalid/blog");
+
+        Assert.True(ver.Result);
+    }
+
+    [Fact]
     public async Task SonetBlogNeedsAFourPartVersion()
     {
         using var server = Serve($"dc:title=\"Tool\"<h2>履歴</h2>(version 2.1)<a href=\"{Store}\">store</a>");
