@@ -330,10 +330,9 @@ namespace MediaLibrary
 				// For example, a 20-wide thumb gives 20 + 120 - 4 = 136, so the popup starts 68
 				// left of the pointer.
 				var popWidth = _thumbSize + POPUPSPC - PADING;
-				var popHeight = POPHEIGHT;
 				_thumbnailPopup?.HorizontalOffset = sliderPos.X + pointerPositionX - popWidth / 2;
 				// Places the popup 90 above the slider's top edge.
-				_thumbnailPopup?.VerticalOffset = sliderPos.Y - popHeight;
+				_thumbnailPopup?.VerticalOffset = sliderPos.Y - POPHEIGHT;
 
 				_thumbnailPopup?.IsOpen = true; // 常に表示
 			}

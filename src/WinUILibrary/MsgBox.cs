@@ -58,13 +58,11 @@ namespace WinUILibrary
                 return MessageBoxResult.None;
             }
 
-            var first = window?.Content;
-
             // With no owner, a dialog is only shown when Libs.MainWindow has FrameworkElement
             // content; otherwise None is returned.
             if (owner == null)
             {
-                if (Libs.MainWindow?.Content is not FrameworkElement first2)
+                if (Libs.MainWindow?.Content is not FrameworkElement)
                 {
                     return MessageBoxResult.None;
                 }
@@ -78,8 +76,7 @@ namespace WinUILibrary
                 MyContent = messageBoxText,
             };
             cb.Set(button, icon, def);
-            var rtnResult = await cb.ShowAsync();
-            return rtnResult;
+            return await cb.ShowAsync();
         }
 
         /// <summary>
@@ -91,30 +88,26 @@ namespace WinUILibrary
         {
             // A Window or Page counts only when its Content is a Panel. A Panel passed directly is
             // used as is. Anything else gives null.
-            Panel? rootPanel = null;
-
             // --- Window ---
             if (target is Window wnd
                 && wnd.Content is Panel wndPanel)
             {
-                rootPanel = wndPanel;
-                return rootPanel;
+                return wndPanel;
             }
 
             // --- Page（実際は FrameworkElement で Panel を直接継承していない） ---
             if (target is Page page
                 && page.Content is Panel pagePanel)
             {
-                rootPanel = pagePanel;
-                return rootPanel;
+                return pagePanel;
             }
 
             // --- Panel 直指定 ---
             if (target is Panel p)
             {
-                rootPanel = p;
+                return p;
             }
-            return rootPanel;
+            return null;
         }
 
         /// <summary>

@@ -126,11 +126,9 @@ public class SonetBlog
                                 }
                         }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                         // 失敗した
-                        _ = ex;
-
                         string msg = (Lang.isJapan) ? "サーバーに接続できませんでした" : "Could not connect to the server.";
                         // The error is shown on the main window, and the empty data is still
                         // returned.

@@ -38,13 +38,11 @@ public static class Thumbnail
         }
         else if (IsVideoExts.Contains(ext))
         {
-            var bitmap = Win32API.GetShellThumbnailBytes(path, width, height);
-            return bitmap;
+            return Win32API.GetShellThumbnailBytes(path, width, height);
         }
         else if (IsAudioExts.Contains(ext))
         {
-            var bitmap = Win32API.GetShellThumbnailBytes(path, width, height);
-            return bitmap;
+            return Win32API.GetShellThumbnailBytes(path, width, height);
         }
         return null;
     }
@@ -83,15 +81,13 @@ public static class Thumbnail
             InterpolationMode = BitmapInterpolationMode.Fant
         };
 
-        var softwareBitmap = await decoder.GetSoftwareBitmapAsync(
+        return await decoder.GetSoftwareBitmapAsync(
             BitmapPixelFormat.Bgra8,
             BitmapAlphaMode.Premultiplied,
             transform,
             ExifOrientationMode.RespectExifOrientation,
             ColorManagementMode.DoNotColorManage
         );
-
-        return softwareBitmap;
     }
 
     private static async Task<SoftwareBitmapSource> CreateThumbnailFromImageAsync(string path, int width, int height)

@@ -233,7 +233,7 @@ public sealed partial class VersionBox : Window
         private async void HyperlinkButton_Click(object sender, RoutedEventArgs e)
         {
                 // The window closes whether or not a mail client was launched.
-                bool result = await Launcher.LaunchUriAsync(new Uri("mailto:support@mail.example?subject=" + MyTitle));
+                await Launcher.LaunchUriAsync(new Uri("mailto:support@mail.example?subject=" + MyTitle));
                 Close();
         }
         /// <summary>
