@@ -31,7 +31,7 @@ namespace MediaLibrary
         public static partial bool VersionCheck();
 
         [LibraryImport(DllName)]
-        internal static unsafe partial int GetMediaType(byte* __path_native);
+        internal static unsafe partial int GetMediaType(byte* path);
 
         [UnmanagedCallersOnly(CallConvs = [typeof(CallConvStdcall)])]
         public static void OnLogReceived(nint pMessage)

@@ -143,7 +143,7 @@ namespace MediaLibrary
 
 			_slider.ThumbToolTipValueConverter = new SecondsToTimeLabelConverter();
 
-			AddTeachingTip();
+			AddThumbnailPopup();
 
 			// The Thumb is part of the slider template, so it can only be found after the slider
 			// has loaded. Once it is hooked the handler detaches itself, so loading the slider
@@ -242,7 +242,7 @@ namespace MediaLibrary
 		}
 
 		// ---単一の Popup（動的追加）---
-		private void AddTeachingTip()
+		private void AddThumbnailPopup()
 		{
 			// Runs only once, and only after both root and slider are set.
 			if (null != _thumbnailPopup || null == _slider || null == _Root) return;

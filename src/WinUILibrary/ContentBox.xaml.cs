@@ -87,15 +87,15 @@ public sealed partial class ContentBox : Window
             RootGrid.Loaded += (s, e) =>
             {
                 Libs.SetOwnership(this.AppWindow, _owner);
-                if (this.AppWindow.Presenter is OverlappedPresenter z)
+                if (this.AppWindow.Presenter is OverlappedPresenter presenter)
                 {
-                    z.IsResizable = false;
-                    z.IsMinimizable = false;
-                    z.IsMaximizable = false; // 通常の Maximize も不可
+                    presenter.IsResizable = false;
+                    presenter.IsMinimizable = false;
+                    presenter.IsMaximizable = false; // 通常の Maximize も不可
                     // A modal presenter needs an owned window, so the ownership call above must
                     // run first.
-                    z.IsModal = true;
-                    z.SetBorderAndTitleBar(true, false);
+                    presenter.IsModal = true;
+                    presenter.SetBorderAndTitleBar(true, false);
                 }
                 // Top alignment is set briefly so ActualHeight measures the content rather than
                 // the stretched window. Stretch is restored right after.
